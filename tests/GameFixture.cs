@@ -1,0 +1,139 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using Microsoft.Xna.Framework;
+using Xunit;
+using static IceCream.VirtualGamePad;
+
+namespace IceCream.Tests
+{
+    /// <summary>
+    /// Runs the one Game1 a test run can have (a second Game segfaults in Mesa's GLX), wired as
+    /// Program.Main wires it, with its Run loop on a thread of its own. A component steps it:
+    /// after each Update it runs what a test hands it and checks what a test waits for. Every
+    /// test starts and ends at the start screen; disposing the fixture picks Quit.
+    /// </summary>
+    public sealed class GameFixture : IDisposable
+    {
+        public Game1 Game { get; private set; }
+        readonly Thread thread;
+        readonly object gate = new object();
+        Func<bool> condition;
+        ManualResetEventSlim met;
+        long frame;
+
+        public GameFixture()
+        {
+            var ready = new ManualResetEventSlim();
+            thread = new Thread(() =>
+            {
+                Game = new Game1();
+                VirtualGamePad.Attach();
+                // The game counts updates, not time, so the tests need not wait on the clock.
+                Game.IsFixedTimeStep = false;
+                Game.InactiveSleepTime = TimeSpan.Zero;
+                Game.Components.Add(new Stepper(this));
+                ready.Set();
+                Game.Run();
+            });
+            thread.Start();
+            ready.Wait();
+            Until(() => frame > 2);
+        }
+
+        sealed class Stepper : GameComponent
+        {
+            readonly GameFixture fixture;
+            public Stepper(GameFixture fixture) : base(fixture.Game) { this.fixture = fixture; }
+
+            public override void Update(GameTime gameTime)
+            {
+                lock (fixture.gate)
+                {
+                    fixture.frame++;
+                    if (fixture.condition != null && fixture.condition())
+                    {
+                        fixture.condition = null;
+                        fixture.met.Set();
+                    }
+                }
+            }
+        }
+
+        /// <summary>Waits, checking after each update on the game's thread, until the condition holds.</summary>
+        public void Until(Func<bool> holds, int frames = 3000, int seconds = 120)
+        {
+            long last;
+            var done = new ManualResetEventSlim();
+            lock (gate)
+            {
+                last = frame + frames;
+                met = done;
+                condition = () => holds() || frame > last;
+            }
+            Assert.True(done.Wait(TimeSpan.FromSeconds(seconds)), "the game stopped updating");
+            Assert.True(frame <= last, "not reached within " + frames + " frames");
+        }
+
+        public void Frames(int count)
+        {
+            long last = frame + count;
+            Until(() => frame >= last, count + 1);
+        }
+
+        /// <summary>Runs an action on the game's thread between an Update and its Draw.</summary>
+        public void Do(Action action) => Until(() => { action(); return true; });
+
+        static FieldInfo Field(string name) => typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        public T Get<T>(string name) => (T)Field(name).GetValue(Game);
+        public void Set(string name, object value) => Do(() => Field(name).SetValue(Game, value));
+        public string Phase => Get<string>("gamephase");
+
+        public void UntilPhase(string phase, int frames = 3000) => Until(() => Phase == phase, frames);
+
+        public void Tap(Button button)
+        {
+            Hold(button, true);
+            Frames(3);
+            Hold(button, false);
+            Frames(3);
+        }
+
+        /// <summary>From the start screen, Start claims the game and the menu follows.</summary>
+        public void ToMenu()
+        {
+            Assert.Equal("start", Phase);
+            Tap(Button.Start);
+            UntilPhase("menu");
+        }
+
+        /// <summary>Moves the menu cursor to an entry (1 Story to 5 Quit) with the D-pad.</summary>
+        public void Point(int entry)
+        {
+            while (Get<int>("flip") != entry)
+                Tap(Button.DPadDown);
+        }
+
+        /// <summary>Picks a menu entry with A, which acts when it is released.</summary>
+        public void Pick(int entry)
+        {
+            Point(entry);
+            Tap(Button.A);
+        }
+
+        public void Dispose()
+        {
+            if (Phase != "start")
+                Do(() => Field("gamephase").SetValue(Game, "start"));
+            ToMenu();
+            Point(5);
+            Hold(Button.A, true);
+            Frames(3);
+            Hold(Button.A, false);
+            Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "Quit did not end the Run loop");
+        }
+    }
+
+    [CollectionDefinition("game")]
+    public class GameCollection : ICollectionFixture<GameFixture> { }
+}
