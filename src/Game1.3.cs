@@ -1059,6 +1059,7 @@ namespace IceCream
                                         // bubble.
                                         if (customer_arrival1 == 0)
                                             customersays1 = 50;
+                                        customer_patiencemax1 = rateofpatience;
                                         customer_patience1 = customer_patiencemax1;
                                         // The arrival delay is random in 0..rateofarrival-1 with a
                                         // floor of 50 updates, so there is always a gap before a
@@ -1186,6 +1187,7 @@ namespace IceCream
                                         }
                                         if (customer_arrival2 == 0)
                                             customersays2 = 50;
+                                        customer_patiencemax2 = rateofpatience;
                                         customer_patience2 = customer_patiencemax2;
                                         customer_arrival2 = customerdie.Next(rateofarrival);
                                         if (customer_arrival2 < 50) customer_arrival2 = 50;
@@ -1297,6 +1299,7 @@ namespace IceCream
                                         }
                                         if (customer_arrival3 == 0)
                                             customersays3 = 50;
+                                        customer_patiencemax3 = rateofpatience;
                                         customer_patience3 = customer_patiencemax3;
                                         customer_arrival3 = customerdie.Next(rateofarrival);
                                         if (customer_arrival3 < 50) customer_arrival3 = 50;
@@ -1408,6 +1411,7 @@ namespace IceCream
                                         }
                                         if (customer_arrival4 == 0)
                                             customersays4 = 50;
+                                        customer_patiencemax4 = rateofpatience;
                                         customer_patience4 = customer_patiencemax4;
                                         customer_arrival4 = customerdie.Next(rateofarrival);
                                         if (customer_arrival4 < 50) customer_arrival4 = 50;
@@ -1518,6 +1522,7 @@ namespace IceCream
                                         }
                                         if (customer_arrival5 == 0)
                                             customersays5 = 50;
+                                        customer_patiencemax5 = rateofpatience;
                                         customer_patience5 = customer_patiencemax5;
                                         customer_arrival5 = customerdie.Next(rateofarrival);
                                         if (customer_arrival5 < 50) customer_arrival5 = 50;

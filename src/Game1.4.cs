@@ -241,8 +241,9 @@ namespace IceCream
                             // run from ending on time or reputation.
                             case 3: RenewGame(true); gamephase = "game"; tutorialflip = 1; quota = 30; tutorial = true; break;
                             // Controls screen. flip is reset to 1 because that screen uses it as
-                            // its page number.
-                            case 4: flip = 1; gamephase = "instructions"; break;
+                            // its page number, and the lock is cleared because that screen turns a
+                            // page on an A release it has seen pressed.
+                            case 4: flip = 1; backturnlock = false; gamephase = "instructions"; break;
                             // Exit ends the game loop. Nothing after this call is needed for the
                             // frame.
                             case 5: Exit(); break;

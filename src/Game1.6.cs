@@ -12,6 +12,11 @@ namespace IceCream
     {
         #region Gameplay
 
+        // The controller state changes only when SDL's events are pumped, which the game loop
+        // does once a frame and TextHalt does on each pass of its own loop.
+        [System.Runtime.InteropServices.DllImport("libSDL2-2.0.so.0")]
+        static extern void SDL_PumpEvents();
+
         public void TextHalt(int ammount, PlayerIndex playerc)
         {
             // 2 waits for A to be pressed, 1 waits for its release, 0 ends the loop.
@@ -19,6 +24,8 @@ namespace IceCream
             while (process != 0)
             {
                 {
+                    SDL_PumpEvents();
+
                     // Counts loop passes, not time. A starting value of zero ends on the first
                     // pass, and a negative one never reaches zero, so only buttons end the wait.
                     if (ammount > 0)

@@ -121,6 +121,48 @@ namespace IceCream.Tests
             Tap(Button.A);
         }
 
+        /// <summary>
+        /// Picks Story and holds Start, which skips a caption each frame, into hour 1; Start is let
+        /// go during the READY halt, before it could pause, and play begins.
+        /// </summary>
+        public void StartStory()
+        {
+            ToMenu();
+            Pick(1);
+            UntilPhase("intro");
+            SkipToPlay();
+        }
+
+        /// <summary>Holds Start through the captions and cutscenes into play.</summary>
+        public void SkipToPlay()
+        {
+            Hold(Button.Start, true);
+            UntilPhase("game");
+            Hold(Button.Start, false);
+            Until(() => !Get<bool>("gamehalt"));
+        }
+
+        /// <summary>Back, then Yes (left of No) and A: the prompt returns to the start screen.</summary>
+        public void LeaveToStart()
+        {
+            Tap(Button.Back);
+            Tap(Button.DPadLeft);
+            Tap(Button.A);
+            UntilPhase("start");
+        }
+
+        /// <summary>Walks with the D-pad until Ethel, with her slide after the release, stops at x.</summary>
+        public void WalkTo(float x)
+        {
+            float from = Get<Vector2>("charvectr").X;
+            var way = from < x ? Button.DPadRight : Button.DPadLeft;
+            Hold(way, true);
+            // Letting go leaves 6+5+4+3+2+1 = 21 pixels of slide.
+            Until(() => Math.Abs(Get<Vector2>("charvectr").X - x) <= 31);
+            Hold(way, false);
+            Until(() => Get<int>("inertia") == 0);
+        }
+
         public void Dispose()
         {
             if (Phase != "start")

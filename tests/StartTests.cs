@@ -10,11 +10,9 @@ using static IceCream.VirtualGamePad;
 
 namespace IceCream.Tests
 {
-    [Collection("game")]
-    public class StartTests
+    public class StartTests : GameTest
     {
-        readonly GameFixture game;
-        public StartTests(GameFixture game) { this.game = game; }
+        public StartTests(GameFixture game) : base(game) { }
 
         static string Source([CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "..", "src");
 

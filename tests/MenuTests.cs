@@ -1,0 +1,41 @@
+using Xunit;
+using static IceCream.VirtualGamePad;
+
+namespace IceCream.Tests
+{
+    public class MenuTests : GameTest
+    {
+        public MenuTests(GameFixture game) : base(game) { }
+
+        [Fact]
+        public void CursorMovesAndControlsPagesTurnBackToMenu()
+        {
+            game.ToMenu();
+            game.Point(1);
+            game.Tap(Button.DPadDown);
+            Assert.Equal(2, game.Get<int>("flip"));
+            Move(Axis.LeftY, 1);
+            game.Frames(3);
+            Move(Axis.LeftY, 0);
+            game.Frames(3);
+            Assert.Equal(1, game.Get<int>("flip"));
+            // Up from the first entry wraps to the last.
+            game.Tap(Button.DPadUp);
+            Assert.Equal(5, game.Get<int>("flip"));
+
+            game.Pick(4);
+            Assert.Equal("instructions", game.Phase);
+            Assert.Equal(1, game.Get<int>("flip"));
+            game.Tap(Button.A);
+            Assert.Equal(2, game.Get<int>("flip"));
+            game.Tap(Button.A);
+            Assert.Equal(3, game.Get<int>("flip"));
+            game.Tap(Button.A);
+            Assert.Equal("menu", game.Phase);
+
+            // Back on the trial menu returns to the start screen.
+            game.Tap(Button.Back);
+            Assert.Equal("start", game.Phase);
+        }
+    }
+}
