@@ -36,6 +36,8 @@ namespace IceCream.Tests
                 ready.Set();
                 Game.Run();
             });
+            // A game stuck in a loop of its own must not keep the test run from ending.
+            thread.IsBackground = true;
             thread.Start();
             ready.Wait();
             Until(() => frame > 2);
@@ -63,16 +65,16 @@ namespace IceCream.Tests
         /// <summary>Waits, checking after each update on the game's thread, until the condition holds.</summary>
         public void Until(Func<bool> holds, int frames = 3000, int seconds = 120)
         {
-            long last;
+            bool reached = false;
             var done = new ManualResetEventSlim();
             lock (gate)
             {
-                last = frame + frames;
+                long last = frame + frames;
                 met = done;
-                condition = () => holds() || frame > last;
+                condition = () => (reached = holds()) || frame > last;
             }
             Assert.True(done.Wait(TimeSpan.FromSeconds(seconds)), "the game stopped updating");
-            Assert.True(frame <= last, "not reached within " + frames + " frames");
+            Assert.True(reached, "not reached within " + frames + " frames");
         }
 
         public void Frames(int count)
@@ -111,7 +113,10 @@ namespace IceCream.Tests
         public void Point(int entry)
         {
             while (Get<int>("flip") != entry)
+            {
+                Assert.Equal("menu", Phase);
                 Tap(Button.DPadDown);
+            }
         }
 
         /// <summary>Picks a menu entry with A, which acts when it is released.</summary>
