@@ -90,6 +90,8 @@ namespace IceCream.Tests
         public T Get<T>(string name) => (T)Field(name).GetValue(Game);
         public void Set(string name, object value) => Do(() => Field(name).SetValue(Game, value));
         public string Phase => Get<string>("gamephase");
+        public int Reputation => Get<Rectangle>("reputationrectangle").Width;
+        public void SetReputation(int width) => Set("reputationrectangle", new Rectangle(0, 0, width, 28));
 
         public void UntilPhase(string phase, int frames = 3000) => Until(() => Phase == phase, frames);
 

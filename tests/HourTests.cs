@@ -1,4 +1,3 @@
-using Microsoft.Xna.Framework;
 using Xunit;
 using static IceCream.VirtualGamePad;
 
@@ -7,8 +6,6 @@ namespace IceCream.Tests
     public class HourTests : GameTest
     {
         public HourTests(GameFixture game) : base(game) { }
-
-        void SetReputation(int width) => game.Set("reputationrectangle", new Rectangle(0, 0, width, 28));
 
         [Fact]
         public void StoryCaptionsAdvanceWithAIntoHourOne()
@@ -107,14 +104,14 @@ namespace IceCream.Tests
         {
             game.StartStory();
             game.Set("level", 2);
-            SetReputation(0);
+            game.SetReputation(0);
             game.UntilPhase("game over", 200);
             // Yes is where the arrow opens.
             game.Tap(Button.A);
             Assert.Equal(2, game.Get<int>("continues"));
             game.UntilPhase("game", 200);
             Assert.Equal(2, game.Get<int>("level"));
-            Assert.Equal(210, game.Get<Rectangle>("reputationrectangle").Width);
+            Assert.Equal(210, game.Reputation);
 
             game.Set("minute", 59);
             game.UntilPhase("game over", 200);
@@ -124,7 +121,7 @@ namespace IceCream.Tests
 
             game.StartStory();
             game.Set("continues", 0);
-            SetReputation(0);
+            game.SetReputation(0);
             game.UntilPhase("game over", 200);
             game.Tap(Button.A);
             Assert.Equal("start", game.Phase);

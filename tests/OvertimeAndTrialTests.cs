@@ -1,5 +1,4 @@
 using System.Threading;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 using static IceCream.VirtualGamePad;
@@ -9,8 +8,6 @@ namespace IceCream.Tests
     public class OvertimeAndTrialTests : GameTest
     {
         public OvertimeAndTrialTests(GameFixture game) : base(game) { }
-
-        void SetReputation(int width) => game.Set("reputationrectangle", new Rectangle(0, 0, width, 28));
 
         void StartOvertime()
         {
@@ -30,6 +27,17 @@ namespace IceCream.Tests
             game.Set("cash", game.Get<int>("quota"));
         }
 
+        /// <summary>Clears the hour, waits out the victory summary and goes on with A.</summary>
+        void WinHour(int level)
+        {
+            game.StartStory();
+            ClearHour(level);
+            game.UntilPhase("victory", 200);
+            game.Until(() => game.Get<int>("flip") == 11);
+            game.Tap(Button.A);
+            Assert.Equal(level + 1, game.Get<int>("level"));
+        }
+
         [Fact]
         public void OvertimeEndsAtNoReputationAndItsContinuesGoToTheNextStory()
         {
@@ -38,7 +46,7 @@ namespace IceCream.Tests
             {
                 StartOvertime();
                 game.Set("cash", 600);
-                SetReputation(0);
+                game.SetReputation(0);
                 game.UntilPhase("overtime over", 200);
                 game.Until(() => game.Get<int>("flip") == 9);
                 Assert.Equal(600, game.Get<int>("bonus_profit"));
@@ -74,7 +82,7 @@ namespace IceCream.Tests
             game.Until(() => game.Get<int>("customer_arrival1") > 0);
             Assert.Equal(patience, game.Get<int>("customer_patiencemax1"));
             Assert.Equal(patience, game.Get<int>("customer_patience1"));
-            SetReputation(0);
+            game.SetReputation(0);
             game.UntilPhase("overtime over", 200);
             game.Until(() => game.Get<int>("flip") == 9);
             game.Tap(Button.A);
@@ -112,13 +120,8 @@ namespace IceCream.Tests
             Guide.IsTrialMode = false;
             try
             {
-                game.StartStory();
-                ClearHour(3);
-                game.UntilPhase("victory", 200);
-                game.Until(() => game.Get<int>("flip") == 11);
-                game.Tap(Button.A);
+                WinHour(3);
                 Assert.Equal("cutscenes", game.Phase);
-                Assert.Equal(4, game.Get<int>("level"));
                 game.SkipToPlay();
                 Assert.Equal(460, game.Get<int>("quota"));
                 game.LeaveToStart();
@@ -132,12 +135,7 @@ namespace IceCream.Tests
             Guide.IsTrialMode = false;
             try
             {
-                game.StartStory();
-                ClearHour(7);
-                game.UntilPhase("victory", 200);
-                game.Until(() => game.Get<int>("flip") == 11);
-                game.Tap(Button.A);
-                Assert.Equal(8, game.Get<int>("level"));
+                WinHour(7);
                 Hold(Button.Start, true);
                 game.Until(() => game.Phase == "intro" && game.Get<int>("flip") >= 20);
                 Hold(Button.Start, false);

@@ -13,8 +13,6 @@ namespace IceCream.Tests
         static readonly float[] Window = { 0, 133, 360, 575, 790, 1000 };
         public ServingTests(GameFixture game) : base(game) { }
 
-        int Reputation => game.Get<Rectangle>("reputationrectangle").Width;
-        void SetReputation(int width) => game.Set("reputationrectangle", new Rectangle(0, 0, width, 28));
         string Feedback(int slot) => game.Get<Texture2D>("customer_feedback" + slot).Name;
 
         /// <summary>
@@ -87,10 +85,10 @@ namespace IceCream.Tests
         {
             game.StartStory();
             Arrive(4);
-            SetReputation(100);
+            game.SetReputation(100);
             int worth = ServeOrder(4);
             Assert.Equal(worth, game.Get<int>("cash"));
-            Assert.Equal(107, Reputation);
+            Assert.Equal(107, game.Reputation);
             Assert.Equal("speech_thankyou", Feedback(4));
             // The hand is emptied and the customer replaced by one still on the way.
             Assert.Equal("sprite_nocone", game.Get<string>("charcurrentsprite"));
@@ -125,11 +123,11 @@ namespace IceCream.Tests
         {
             game.StartStory();
             Arrive(2);
-            SetReputation(100);
+            game.SetReputation(100);
             // An empty cone: every order has at least one scoop.
             TakeCone(Plain);
             TurnAndServe(2);
-            Assert.Equal(80, Reputation);
+            Assert.Equal(80, game.Reputation);
             Assert.Equal(1, game.Get<int>("penalty_customers"));
             Assert.Equal(0, game.Get<int>("cash"));
             Assert.Equal("speech_nothankyou", Feedback(2));
@@ -141,18 +139,18 @@ namespace IceCream.Tests
         public void ImpatientCustomerLeavesAndAServedThiefRobs()
         {
             game.StartStory();
-            SetReputation(100);
+            game.SetReputation(100);
             Arrive(1);
             game.Set("customer_patience1", 5);
             game.Until(() => game.Get<int>("customer_arrival1") > 0);
             Assert.Equal("speech_leaving", Feedback(1));
-            Assert.Equal(100 - (10 + 1), Reputation);
+            Assert.Equal(100 - (10 + 1), game.Reputation);
             Assert.Equal(1, game.Get<int>("penalty_customers"));
 
             Arrive(3, thief: true);
             ServeOrder(3);
             Assert.Equal(0, game.Get<int>("cash"));
-            Assert.Equal(100 - 11 - 50, Reputation);
+            Assert.Equal(100 - 11 - 50, game.Reputation);
             Assert.Equal("speech_sucker", Feedback(3));
             LeaveAfterPenalty();
         }
@@ -161,7 +159,7 @@ namespace IceCream.Tests
         public void MagicServesEveryArrivedCustomerOnlyWithAFullBar()
         {
             game.StartStory();
-            SetReputation(100);
+            game.SetReputation(100);
             game.Set("magicrectangle", new Rectangle(0, 0, 100, 23));
             Arrive(1);
             Arrive(5);
@@ -170,7 +168,7 @@ namespace IceCream.Tests
             game.Tap(Button.Y);
             game.Frames(5);
             Assert.Equal(0, game.Get<int>("magicactivate"));
-            Assert.Equal(100, Reputation);
+            Assert.Equal(100, game.Reputation);
 
             int worth = game.Get<int[]>("customer_order1").Take(6).Sum() + game.Get<int[]>("customer_order5").Take(6).Sum();
             game.Set("magicrectangle", new Rectangle(0, 0, 204, 23));
@@ -179,7 +177,7 @@ namespace IceCream.Tests
             game.Until(() => game.Get<int>("customer_arrival1") > 0);
             Assert.Equal(0, game.Get<int>("magicactivate"));
             Assert.Equal(worth, game.Get<int>("cash"));
-            Assert.Equal(150, Reputation);
+            Assert.Equal(150, game.Reputation);
             Assert.True(game.Get<int>("customer_arrival5") > 0);
             game.LeaveToStart();
         }
