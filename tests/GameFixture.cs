@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 using static IceCream.VirtualGamePad;
 
@@ -16,6 +17,8 @@ namespace IceCream.Tests
     public sealed class GameFixture : IDisposable
     {
         public Game1 Game { get; private set; }
+        /// <summary>The song playing once the program has started, before any test runs.</summary>
+        public Song SongAtStart { get; private set; }
         readonly Thread thread;
         readonly object gate = new object();
         Func<bool> condition;
@@ -41,6 +44,7 @@ namespace IceCream.Tests
             thread.Start();
             ready.Wait();
             Until(() => frame > 2);
+            SongAtStart = MediaPlayer.Queue.ActiveSong;
         }
 
         sealed class Stepper : GameComponent

@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Xunit;
 using static IceCream.VirtualGamePad;
 
@@ -11,6 +12,7 @@ namespace IceCream.Tests
         public void CursorMovesAndControlsPagesTurnBackToMenu()
         {
             game.ToMenu();
+            Assert.Equal(PlayerIndex.One, game.Get<PlayerIndex>("index"));
             game.Point(1);
             game.Tap(Button.DPadDown);
             Assert.Equal(2, game.Get<int>("flip"));

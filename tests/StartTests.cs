@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 using Xunit;
-using static IceCream.VirtualGamePad;
 
 namespace IceCream.Tests
 {
@@ -20,7 +19,7 @@ namespace IceCream.Tests
         public void StartsOnTitleScreenWithEveryAssetLoaded()
         {
             Assert.Equal("start", game.Phase);
-            Assert.Same(game.Get<Song>("title"), MediaPlayer.Queue.ActiveSong);
+            Assert.Same(game.Get<Song>("title"), game.SongAtStart);
             // Every name the code loads, literal or put together at run time, is built content.
             string code = string.Concat(Directory.GetFiles(Source(), "Game1*.cs").Select(File.ReadAllText));
             game.Do(() =>
