@@ -176,8 +176,6 @@ namespace IceCream.Tests
 
         public void Dispose()
         {
-            if (Phase != "start")
-                Do(() => Field("gamephase").SetValue(Game, "start"));
             ToMenu();
             Point(5);
             Hold(Button.A, true);
