@@ -142,6 +142,8 @@ namespace IceCream.Tests
             Assert.Equal(3, game.Get<int>("tutorialflip"));
             game.Set("cash", 30);
             game.UntilPhase("menu", 200);
+            // The menu clears the flag as it draws, after the update that saw the phase change.
+            game.Frames(1);
             Assert.False(game.Get<bool>("tutorial"));
             game.Tap(Button.Back);
             Assert.Equal("start", game.Phase);
