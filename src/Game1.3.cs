@@ -1800,11 +1800,11 @@ namespace IceCream
                 else
                     charcurrentsprite = "sprite_lose2";
 
-                // Leftover inertia decays by 1 each update and moves the character by the new
-                // value. For example, after release at -6 it slides 5+4+3+2+1 = 15 pixels. This
-                // also runs while paused.
-                if (!((GamePad.GetState(index).ThumbSticks.Left.X != 0.0f) &&
-                    (GamePad.GetState(index).DPad.Right == ButtonState.Pressed) &&
+                // Once the left stick and the D-pad are let go, leftover inertia decays by 1 each
+                // update and moves the character by the new value. For example, after release at
+                // -7 it slides 6+5+4+3+2+1 = 21 pixels. This also runs while paused.
+                if (!((GamePad.GetState(index).ThumbSticks.Left.X != 0.0f) ||
+                    (GamePad.GetState(index).DPad.Right == ButtonState.Pressed) ||
                         (GamePad.GetState(index).DPad.Left == ButtonState.Pressed)))
                 {
                     if (inertia < 0)

@@ -129,10 +129,11 @@ namespace IceCream
                     flip++;
                     if (flip == 20) startgraphic = Content.Load<Texture2D>("start2");
                     if (flip == 30) startgraphic = Content.Load<Texture2D>("start3");
-                    // At 33 the story goes to the intro and the overtime run goes to its
-                    // instructions screen. Only the story branch resets flip to 1; the overtime
-                    // screen sets flip itself when A is pressed.
-                    if (flip == 33)
+                    // At 33, or past it when a push down has added a step, the story goes to the
+                    // intro and the overtime run goes to its instructions screen. Only the story
+                    // branch resets flip to 1; the overtime screen sets flip itself when A is
+                    // pressed.
+                    if (flip >= 33)
                     {
                         if (!overtime)
                         {
@@ -335,8 +336,9 @@ namespace IceCream
                     if (backturnlock) flip++;
                     backturnlock = false;
                 }
-                // Page 4 does not exist; reaching it returns to the menu.
-                if (flip == 4) gamephase = "menu";
+                // Page 4 does not exist; reaching it, or passing it when Start and a release of A
+                // turn two pages at once, returns to the menu.
+                if (flip >= 4) gamephase = "menu";
             }
             //intro
             if (gamephase == "intro")
@@ -604,9 +606,10 @@ namespace IceCream
                 spriteBatch.End();
                 base.Draw(gameTime);
 
-                // Both sequences end at flip 25. The opening has only 24 captions, so at 25 its
-                // switch matches nothing and the screen keeps caption 24.
-                if (flip == 25)
+                // Both sequences end at flip 25, or past it when A with Start held has stepped
+                // two captions at once. The opening has only 24 captions, so at 25 its switch
+                // matches nothing and the screen keeps caption 24.
+                if (flip >= 25)
                 {
                     flip=1;
                     // After the opening, the level 1 hour cutscene plays, with its music
@@ -1605,9 +1608,10 @@ namespace IceCream
                 }
                 // The exit checks run after input, so the frame that reaches the end value
                 // switches phase without drawing it. level 8 ends at 17 and goes to the ending
-                // sequence; hours 1 to 7 end at 21 and go to gameplay with music.
+                // sequence; hours 1 to 7 end at 21, or past it when A with Start held has stepped
+                // two captions at once, and go to gameplay with music.
                 if (level == 8) { if (flip == 17) { flip = 1; gamephase = "intro"; } }
-                if (level < 8) { if (flip == 21) { flip = 1; playtitle = true; gamephase = "game"; } }
+                if (level < 8) { if (flip >= 21) { flip = 1; playtitle = true; gamephase = "game"; } }
             }
             
             //Victory
@@ -1734,11 +1738,12 @@ namespace IceCream
             if (gamephase == "game over")
             {
                 // flip above 7 is the continue countdown. Choosing Yes sets flip to 10, and the
-                // game restarts when it reaches 120, so the delay is 110 frames.
+                // game restarts when it reaches 120, so the delay is 110 frames. A push left in
+                // the countdown adds a step, and can take flip past 120.
                 if (flip > 7) 
                 {
                     flip++;
-                    if (flip == 120)
+                    if (flip >= 120)
                     {
                         RenewGame(false);
                         gamephase = "game";

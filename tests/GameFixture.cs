@@ -153,6 +153,38 @@ namespace IceCream.Tests
             Until(() => !Get<bool>("gamehalt"));
         }
 
+        /// <summary>
+        /// Holds a button from the update that finds flip at a value. The game reads the press
+        /// from the next frame on, once SDL has pumped its events.
+        /// </summary>
+        public void HoldAt(int flip, Button button)
+        {
+            Until(() =>
+            {
+                if (Get<int>("flip") != flip) return false;
+                Hold(button, true);
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// Holds Start, which steps a caption each frame, and presses A too as the caption before
+        /// the last turns, so that the last one steps two at once; lets go once the phase is
+        /// reached.
+        /// </summary>
+        public void StartWithAOnTheLast(int caption, string phase)
+        {
+            Hold(Button.Start, true);
+            HoldAt(caption - 1, Button.A);
+            Until(() =>
+            {
+                if (Phase != phase) return false;
+                Hold(Button.Start, false);
+                Hold(Button.A, false);
+                return true;
+            }, 100);
+        }
+
         /// <summary>Back, then Yes (left of No) and A: the prompt returns to the start screen.</summary>
         public void LeaveToStart()
         {

@@ -23,6 +23,8 @@ namespace IceCream.Tests
             for (var axis = Axis.LeftX; axis <= Axis.RightTrigger; axis++)
                 Move(axis, 0);
             game.Set("gamephase", "start");
+            // A step that ran past its end leaves flip far outside the menu's entries.
+            game.Set("flip", 1);
         }
     }
 }

@@ -39,6 +39,21 @@ namespace IceCream.Tests
         }
 
         [Fact]
+        public void ExtraStepsOnTheLastFrameOfTheMenuOrACaptionStillLeadOn()
+        {
+            // Down during the Story transition steps it on too, past its end on the last frame.
+            game.ToMenu();
+            game.Pick(1);
+            game.HoldAt(30, Button.DPadDown);
+            game.UntilPhase("intro", 100);
+            Hold(Button.DPadDown, false);
+            game.StartWithAOnTheLast(24, "cutscenes");
+            game.StartWithAOnTheLast(20, "game");
+            game.Until(() => !game.Get<bool>("gamehalt"));
+            game.LeaveToStart();
+        }
+
+        [Fact]
         public void StartPausesTriggersToggleSpeedAndBackAsksToLeave()
         {
             game.StartStory();
@@ -109,7 +124,10 @@ namespace IceCream.Tests
             // Yes is where the arrow opens.
             game.Tap(Button.A);
             Assert.Equal(2, game.Get<int>("continues"));
+            // Left during the countdown steps it on too, past its end on the last frame.
+            game.HoldAt(117, Button.DPadLeft);
             game.UntilPhase("game", 200);
+            Hold(Button.DPadLeft, false);
             Assert.Equal(2, game.Get<int>("level"));
             Assert.Equal(210, game.Reputation);
 

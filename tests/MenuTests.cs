@@ -34,6 +34,14 @@ namespace IceCream.Tests
             Assert.Equal(3, game.Get<int>("flip"));
             game.Tap(Button.A);
             Assert.Equal("menu", game.Phase);
+            // Start held as A is let go turns two pages at once, past the last.
+            game.Pick(4);
+            game.Set("flip", 3);
+            Hold(Button.A, true);
+            game.Frames(3);
+            game.Do(() => { Hold(Button.Start, true); Hold(Button.A, false); });
+            game.UntilPhase("menu", 100);
+            Hold(Button.Start, false);
 
             // Back on the trial menu returns to the start screen.
             game.Tap(Button.Back);
