@@ -8,9 +8,9 @@ namespace IceCream {
     public partial class Game1 : Microsoft.Xna.Framework.Game {
         // Resets the game to the start level values.
         public void RenewGame(bool bonusovertime) {
-            // Method comment: rebuilds the level state from the current value of level. Difficulty
-            // rates, quota, timers, player state, the five customer slots and their screen markers
-            // are all reset, so a level can be replayed or advanced without leftover values.
+            // Rebuilds the level state from the current value of level. Difficulty rates, quota,
+            // timers, player state, the five customer slots and their screen markers are all
+            // reset, so a level can be replayed or advanced without leftover values.
             bonus_profit = 0;
             bonus_reputation = 0;
             // The magic bonus starts at 200, or at 500 when RenewGame is called with bonusovertime

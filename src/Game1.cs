@@ -141,16 +141,10 @@ namespace IceCream
         bool restoretodefaultpose = false;
         
         
-        /// <summary>
-        /// Starts false.
-        /// </summary>
         bool overtime = false;
 
         
         
-        /// <summary>
-        /// True at startup.
-        /// </summary>
         bool playtitle = true;
         bool backturn = false;
         bool backturnlock = false;
