@@ -23,22 +23,24 @@ namespace IceCream
             int process = 2;
             while (process != 0)
             {
-                SDL_PumpEvents();
-
-                // Counts loop passes, not time. A starting value of zero ends on the first
-                // pass, and a negative one never reaches zero, so only buttons end the wait.
-                if (ammount > 0)
-                    ammount--;
-
-                if (process == 2)
-                    if (GamePad.GetState(playerc).Buttons.A == ButtonState.Pressed)
-                        process = 1;
-
-                // Start or the big button ends the wait at once, even if A was never pressed.
-                if ((process == 1 && GamePad.GetState(playerc).Buttons.A == ButtonState.Released) || GamePad.GetState(playerc).Buttons.Start == ButtonState.Pressed || ammount == 0 || GamePad.GetState(playerc).Buttons.BigButton == ButtonState.Pressed)
                 {
-                    process = 0;
-                    ammount = 0;
+                    SDL_PumpEvents();
+
+                    // Counts loop passes, not time. A starting value of zero ends on the first
+                    // pass, and a negative one never reaches zero, so only buttons end the wait.
+                    if (ammount > 0)
+                        ammount--;
+
+                    if (process == 2)
+                        if (GamePad.GetState(playerc).Buttons.A == ButtonState.Pressed)
+                            process = 1;
+
+                    // Start or the big button ends the wait at once, even if A was never pressed.
+                    if ((process == 1 && GamePad.GetState(playerc).Buttons.A == ButtonState.Released) || GamePad.GetState(playerc).Buttons.Start == ButtonState.Pressed || ammount == 0 || GamePad.GetState(playerc).Buttons.BigButton == ButtonState.Pressed)
+                    {
+                        process = 0;
+                        ammount = 0;
+                    }
                 }
             }
         }
